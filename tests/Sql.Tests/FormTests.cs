@@ -40,7 +40,7 @@ namespace Sql.Tests
             form.Dispose();
         }
 
-        T Get<T>(string name) => (T)typeof(Form1).GetField(name, Private).GetValue(form);
+        T Get<T>(string name, Form1 owner = null) => (T)typeof(Form1).GetField(name, Private).GetValue(owner ?? form);
 
         /// <summary>Makes a database of its own holding the given tables, for example "t1 (id int)".</summary>
         static string Db(params string[] tables)
@@ -127,7 +127,7 @@ namespace Sql.Tests
             {
                 next.Show();
                 var fields = new[] { "strIP", "strPort", "strUserid", "strPassword", "connectionString" };
-                var values = fields.Select(f => ((TextBox)typeof(Form1).GetField(f, Private).GetValue(next)).Text);
+                var values = fields.Select(f => Get<TextBox>(f, next).Text);
                 Assert.Equal(new[] { Host, Port, User, Password, $"server={Host};port={Port};userid={User};password={Password};" }, values);
             }
             var clock = Get<Label>("TimerPrt");
