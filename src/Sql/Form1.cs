@@ -48,7 +48,7 @@ namespace Sql
             if (File.Exists(serverInfoTxtPath))
             {
                 List<string> objReturn = GetUserData(serverInfoTxtPath);
-                userData = string.Join("|", objReturn.ToArray()).Replace("|", "");
+                userData = string.Join("", objReturn.ToArray());
                 if (!string.IsNullOrEmpty(userData))
                 {
                     var modServerInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<Model.ModServerInfo>(userData);
@@ -56,7 +56,7 @@ namespace Sql
                     strPort.Text = modServerInfo.strPort;
                     strUserid.Text = modServerInfo.strUserid;
                     strPassword.Text = modServerInfo.strPassword;
-                    _connectionStr = $"server={modServerInfo.strIP};port={modServerInfo.strPort};userid={modServerInfo.strUserid};password={modServerInfo.strPassword};" + "{0}";
+                    _connectionStr = $"server={modServerInfo.strIP};port={modServerInfo.strPort};userid={modServerInfo.strUserid};password={modServerInfo.strPassword};".Replace("{", "{{").Replace("}", "}}") + "{0}";
                     string connectionStringStrText = string.Format(_connectionStr, "");
                     connectionString.Text = connectionStringStrText;
                     mySqlHelper = new Sql.Common.MySqlHelper(connectionStringStrText);
@@ -74,7 +74,7 @@ namespace Sql
 
 
             var modServerInfo = new Model.ModServerInfo { strIP = strIP.Text, strPort = strPort.Text, strUserid = strUserid.Text, strPassword = strPassword.Text };
-            _connectionStr = $"server={modServerInfo.strIP};port={modServerInfo.strPort};userid={modServerInfo.strUserid};password={modServerInfo.strPassword};" + "{0}";
+            _connectionStr = $"server={modServerInfo.strIP};port={modServerInfo.strPort};userid={modServerInfo.strUserid};password={modServerInfo.strPassword};".Replace("{", "{{").Replace("}", "}}") + "{0}";
             string connectionStringStrText = string.Format(_connectionStr, "");
             connectionString.Text = connectionStringStrText;
             mySqlHelper = new Sql.Common.MySqlHelper(connectionStringStrText);
@@ -252,6 +252,7 @@ namespace Sql
 
             string objSelected = dtList.SelectedItem.ToString();//下拉框选择的。
 
+            fdListView.Items.Clear();
             GetFieldListView(objSelected, strTimestamp);
         }
         private void dtList_SelectedIndexChanged(object sender, EventArgs e)
@@ -356,7 +357,7 @@ namespace Sql
         private void btn_fdfile_Click(object sender, EventArgs e)
         {
             string strTimestamp = Common.Common.GetTimeStamp();
-            if (dtList.CheckedItems == null)
+            if (dtList.CheckedItems.Count == 0)
             {
                 MessageBox.Show("请先选中目标数据表", "友情提示");
                 return;
@@ -372,7 +373,9 @@ namespace Sql
                 objSelecteds.Add(item.ToString());
             }
 
-            Task.Run(() => GetAllDTFields(objSelecteds, strTimestamp));
+            var dbHelper = mySqlHelper;
+            string dbName = bdList.SelectedItem?.ToString();
+            Task.Run(() => GetAllDTFields(objSelecteds, dbHelper, dbName, strTimestamp));
         }
         /// <summary>
         /// 获取字段列表
@@ -437,9 +440,11 @@ namespace Sql
         /// 获取所有数据表，相关字段
         /// </summary>
         /// <param name="objSelecteds"></param>
+        /// <param name="dbHelper"></param>
+        /// <param name="dbName"></param>
         /// <param name="strTimestamp"></param>
         /// <returns></returns>
-        public bool GetAllDTFields(List<string> objSelecteds, string strTimestamp = "")
+        public bool GetAllDTFields(List<string> objSelecteds, Sql.Common.MySqlHelper dbHelper, string dbName, string strTimestamp = "")
         {
             bool isOK = false;
 
@@ -450,7 +455,7 @@ namespace Sql
                 foreach (string objSelected in objSelecteds)
                 {
                     string strConnText = $"desc `{(objSelected ?? "").Replace("`", "``")}`;";
-                    DataTable dt = mySqlHelper.GetDataTable(strConnText, strTimestamp);
+                    DataTable dt = dbHelper.GetDataTable(strConnText, strTimestamp);
                     if (dt == null)
                     {
                         Common.Logger.Info(application, $"GetFieldListView，GetDataTable，dt == null", strTimestamp);
@@ -474,7 +479,7 @@ namespace Sql
                     modOutFileInfos.Add(new Model.ModOutFileInfo { dtName = objSelected, modFieldList = modFieldList });
                 }
 
-                isOK = CreateFields(modOutFileInfos, strTimestamp);
+                isOK = CreateFields(modOutFileInfos, dbName, strTimestamp);
                 MessageBox.Show($"操作，完成！");
                 btn_openOutFolder.Enabled = true;
             }
@@ -490,9 +495,10 @@ namespace Sql
         /// 创建所有数据表，相关字段cs类
         /// </summary>
         /// <param name="modOutFileInfos"></param>
+        /// <param name="dbName"></param>
         /// <param name="strTimestamp"></param>
         /// <returns></returns>
-        public bool CreateFields(List<Model.ModOutFileInfo> modOutFileInfos, string strTimestamp = "")
+        public bool CreateFields(List<Model.ModOutFileInfo> modOutFileInfos, string dbName, string strTimestamp = "")
         {
             bool isOK = false;
 
@@ -522,7 +528,7 @@ namespace Sql
                     csContentModel = string.Format(csContentModel, strNamespace.Text, dtName, sbCreateFields.ToString());
                     Common.Logger.Info(application, $"CreateFields，strCS:{csContentModel}", strTimestamp);
 
-                    string filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "outFolder", "files", DateTime.Now.ToString("yyyyMMdd"), bdList.SelectedItem.ToString(), $"{dtName}.cs");
+                    string filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "outFolder", "files", DateTime.Now.ToString("yyyyMMdd"), dbName, $"{dtName}.cs");
 
                     if (CreateCSFile(filePath, csContentModel, strTimestamp))
                     {
@@ -537,6 +543,7 @@ namespace Sql
 
 
                 }
+                isOK = true;
             }
             catch (Exception ex)
             {
@@ -610,7 +617,7 @@ namespace Sql
 
             try
             {
-                using (StreamReader sr = new StreamReader(Path, Encoding.Default))
+                using (StreamReader sr = new StreamReader(Path, Encoding.UTF8))
                 {
                     string lineValue = "";
                     while ((lineValue = sr.ReadLine()) != null)

@@ -103,12 +103,13 @@ namespace Sql.Tests
             return Get<CheckedListBox>("dtList");
         }
 
-        string Export(string db, string nameSpace)
+        /// <summary>Exports every table of db; then, if given, picks another database while the export runs.</summary>
+        string Export(string db, string nameSpace, string then = null)
         {
             PickDatabase(db);
             Get<TextBox>("strNamespace").Text = nameSpace;
             Get<CheckBox>("dtcheckBox_all").Checked = true;
-            Run(Get<Button>("btn_fdfile").PerformClick, () => messages.Count > 0);
+            Run(() => { Get<Button>("btn_fdfile").PerformClick(); if (then != null) Get<ListBox>("bdList").SelectedItem = then; }, () => messages.Count > 0);
             return Path.Combine(BaseDir, "outFolder", "files", DateTime.Now.ToString("yyyyMMdd"), db);
         }
 
@@ -204,6 +205,15 @@ namespace Sql.Tests
             Assert.Contains("public int big { get; set; }", t2);
             Assert.Contains("public string note { get; set; }", t2);
             Assert.True(Get<Button>("btn_openOutFolder").Enabled);
+        }
+
+        [Fact]
+        public void J6_ExportKeepsItsDatabaseWhenAnotherIsPicked()
+        {
+            string other = Db("t1 (note text)");
+            string folder = Export(Db("t1 (id int)"), "Shop.Models", other);
+            Assert.Contains("public int id { get; set; }", File.ReadAllText(Path.Combine(folder, "t1.cs")));
+            Assert.False(Directory.Exists(Path.Combine(Path.GetDirectoryName(folder), other)));
         }
 
         [Fact]
