@@ -42,9 +42,8 @@ namespace Sql.Common
                 TimeSpan ts = endTime.Subtract(startTime).Duration();
                 // For example, 6.25 s gives "0分6秒250"; the milliseconds carry no unit.
                 string time = ts.Minutes.ToString() + "分" + ts.Seconds.ToString() + "秒" + ts.Milliseconds.ToString();
-                // This tests the minute and second components, not the total: 6.2 s has Seconds 6
-                // and is logged, while 4.9 s is only printed to the console.
-                if (ts.Minutes > 1 || ts.Seconds > 5)
+                // Calls over 5 s in all are logged; the rest are only printed to the console.
+                if (ts.TotalSeconds > 5)
                 {
                     Logger.Info(Application, $"{str}接口耗时:{time}");
                 }
