@@ -10,7 +10,7 @@ namespace sql
 {
 	public class http_db
 	{
-		static Crypto3DES crypt_;
+		Crypto3DES crypt_;
 		string url_ = null;
 		string prefixe_ = null;
 
@@ -54,7 +54,7 @@ namespace sql
 			var lst = new List<SqlResult>();
 			var cmds = new List<SqlCommand>();
 			cmds.Add(cmd);
-			var ok = ExecBatch(cmds.ToArray(), false, out lst, ref err);
+			var ok = ExecBatch(cmds.ToArray(), transaction, out lst, ref err);
 			if (ok)
 			{
 				if (lst == null || lst.Count != 1) return false;
@@ -128,7 +128,7 @@ namespace sql
 		public bool Execute(string query, Record values, ref string err, bool transaction = false)
 		{
 			SqlCommand cmd = new SqlCommand(SqlCommand.TextType.query, query, values, SqlCommand.ReturnType.none);
-			return Exec(cmd, ref err);
+			return Exec(cmd, ref err, transaction);
 		}
 
 		public bool Update(string table, Record values,  ref string err, string keyField = "id")

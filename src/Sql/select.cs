@@ -80,6 +80,7 @@ namespace sql
 			
 		    public virtual bool read_list<T>(IDataReader reader, List<T> results, ref string err) where T:Utils.IRecord, new()
 			{
+				var ok = true;
 				try
 				{
 				    while (reader.Read())
@@ -89,13 +90,18 @@ namespace sql
 						{
 							results.Add(v);
 						}
+						else
+						{
+							ok = false;
+						}
 				    }
 					reader.Close();
-					return true;
+					return ok;
 				}
 				catch(Exception ex)
 				{
 					err = ex.Message;
+					reader.Close();
 				}
 				return false;
 			}
