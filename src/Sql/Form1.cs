@@ -522,7 +522,7 @@ namespace Sql
                         }
                         if (!string.IsNullOrEmpty(str))
                         {
-                            sbCreateFields.Append($"\r\n{"        "}/// <summary>\r\n{"        "}/// {modField.Field} \r\n{"        "}/// </summary>\r\n{"        "}public {strType} {modField.Field} {{ get; set; }}\r\n");
+                            sbCreateFields.Append($"\r\n        /// <summary>\r\n        /// {modField.Field} \r\n        /// </summary>\r\n        public {strType} {modField.Field} {{ get; set; }}\r\n");
                         }
                     }
                     csContentModel = string.Format(csContentModel, strNamespace.Text, dtName, sbCreateFields.ToString());
@@ -578,7 +578,7 @@ namespace Sql
                     }
                     if (!string.IsNullOrEmpty(str))
                     {
-                        sbCreateFields.Append($"\r\n{"        "}/// <summary>\r\n{"        "}/// {modField.Field} \r\n{"        "}/// </summary>\r\n{"        "}public {strType} {modField.Field} {{ get; set; }}\r\n");
+                        sbCreateFields.Append($"\r\n        /// <summary>\r\n        /// {modField.Field} \r\n        /// </summary>\r\n        public {strType} {modField.Field} {{ get; set; }}\r\n");
                     }
                 }
                 csContentModel = string.Format(csContentModel, "nameSpace", dtList.SelectedItem.ToString(), sbCreateFields.ToString());
