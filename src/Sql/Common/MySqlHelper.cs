@@ -45,13 +45,13 @@ namespace Sql.Common
                 using (var conn = GetConnection())
                 {
                     conn.Open();
-                    MySqlDataAdapter cmd = new MySqlDataAdapter(Sql, conn);
-                    cmd.Fill(dt);
+                    MySqlDataAdapter sqlDA = new MySqlDataAdapter(Sql, conn);
+                    sqlDA.Fill(dt);
                 }
             }
             catch (Exception e)
             {
-                Logger.Error("MySqlHelper", "GetDataTable", e,strTimestamp);
+                Logger.Error(application, "GetDataTable", e,strTimestamp);
 
             }
             return dt;
@@ -72,17 +72,17 @@ namespace Sql.Common
                     bIsSuccess = iReturn > 0;
                     if (bIsSuccess)
                     {
-                        Logger.Info("MySqlHelper", "ExecuteNonQuery，成功，Sql:\r\n" + Sql,strTimestamp);
+                        Logger.Info(application, "ExecuteNonQuery，成功，Sql:\r\n" + Sql,strTimestamp);
                     }
                     else
                     {
-                        Logger.Info("MySqlHelper", "ExecuteNonQuery，失败，Sql:\r\n" + Sql, strTimestamp);
+                        Logger.Info(application, "ExecuteNonQuery，失败，Sql:\r\n" + Sql, strTimestamp);
                     }
                 }
             }
             catch (Exception e)
             {
-                Logger.Error("MySqlHelper", "ExecuteNonQuery,Sql:\r\n" + Sql, e, strTimestamp);
+                Logger.Error(application, "ExecuteNonQuery,Sql:\r\n" + Sql, e, strTimestamp);
             }
 
             return bIsSuccess;
@@ -109,7 +109,7 @@ namespace Sql.Common
             }
             catch (Exception e)
             {
-                Logger.Error("MySqlHelper", "ExecuteProcSelect", e,strTimestamp);
+                Logger.Error(application, "ExecuteProcSelect", e,strTimestamp);
             }
             return dt;
         }
